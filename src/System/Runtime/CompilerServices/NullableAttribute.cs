@@ -20,6 +20,8 @@ namespace System.Runtime.CompilerServices
         AllowMultiple = false, Inherited = false)]
     internal sealed partial class NullableAttribute: Attribute
     {
+        public readonly Byte[] NullableFlags;
+
         /// <summary>
         /// The single-byte form wraps the byte in a one-element array, so NullableFlags is an array
         /// for either constructor. For example, NullableAttribute(1) stores {1}.
@@ -38,6 +40,8 @@ namespace System.Runtime.CompilerServices
         AttributeTargets.Struct, AllowMultiple = false, Inherited = false)]
     internal sealed partial class NullableContextAttribute : Attribute
     {
+        public readonly Byte Flag;
+
         /// <summary>
         /// Takes one byte that applies to the whole annotated type or method. This differs from
         /// NullableAttribute, which can hold one byte per nested type position.
