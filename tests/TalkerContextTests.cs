@@ -44,14 +44,19 @@ public sealed class TalkerContextTests : IDisposable
         return work(scope.ServiceProvider.GetRequiredService<TalkerContext>());
     }
 
-    private int SaveKey(string key, Action<ApiKey>? fill = null) => InScope(context =>
+    private int Save(Action<TalkerContext> add) => InScope(context =>
+    {
+        add(context);
+        return context.SaveChanges();
+    });
+
+    private int SaveKey(string key, Action<ApiKey>? fill = null)
     {
         var apiKey = new ApiKey { Name = "Test", Email = "test@localhost", Key = key };
         fill?.Invoke(apiKey);
-        context.ApiKeys.Add(apiKey);
-        context.SaveChanges();
+        Save(context => context.ApiKeys.Add(apiKey));
         return apiKey.Id;
-    });
+    }
 
     private static void AddEveryChild(ApiKey key)
     {
@@ -170,11 +175,10 @@ public sealed class TalkerContextTests : IDisposable
     [Fact]
     public void FollowItemsAndEvents_StoreVehiclePositionsAndDeviceEvents()
     {
-        InScope(context =>
+        Save(context =>
         {
             context.FollowItems.Add(Item("1"));
             context.FollowEvents.Add(Event("1", FollowEventType.Bin));
-            return context.SaveChanges();
         });
 
         var (item, followEvent) = InScope(context => (context.FollowItems.Single(), context.FollowEvents.Single()));
@@ -196,11 +200,7 @@ public sealed class TalkerContextTests : IDisposable
     {
         var id = SaveKey("key-1", AddEveryChild);
 
-        InScope(context =>
-        {
-            context.ApiKeys.Remove(context.ApiKeys.Single(k => k.Id == id));
-            return context.SaveChanges();
-        });
+        Save(context => context.ApiKeys.Remove(context.ApiKeys.Single(k => k.Id == id)));
 
         InScope(context =>
         {
@@ -219,49 +219,31 @@ public sealed class TalkerContextTests : IDisposable
     [Fact]
     public void AllowListValues_AreOncePerKey_ButTwoKeysMayShareThem()
     {
-        var first = SaveKey("key-1", key =>
+        Action<ApiKey> allow = key =>
         {
             key.AllowedEndpoints.Add(new AllowedEndpoint { Value = "/api/vehicles" });
             key.AllowedIps.Add(new AllowedIp { Value = "127.0.0.1" });
-        });
-        SaveKey("key-2", key =>
-        {
-            key.AllowedEndpoints.Add(new AllowedEndpoint { Value = "/api/vehicles" });
-            key.AllowedIps.Add(new AllowedIp { Value = "127.0.0.1" });
-        });
+        };
+        var first = SaveKey("key-1", allow);
+        SaveKey("key-2", allow);
 
-        Assert.Throws<DbUpdateException>(() => InScope(context =>
-        {
-            context.AllowedEndpoints.Add(new AllowedEndpoint { ApiKeyId = first, Value = "/api/vehicles" });
-            return context.SaveChanges();
-        }));
-        Assert.Throws<DbUpdateException>(() => InScope(context =>
-        {
-            context.AllowedIps.Add(new AllowedIp { ApiKeyId = first, Value = "127.0.0.1" });
-            return context.SaveChanges();
-        }));
+        Assert.Throws<DbUpdateException>(() => Save(context =>
+            context.AllowedEndpoints.Add(new AllowedEndpoint { ApiKeyId = first, Value = "/api/vehicles" })));
+        Assert.Throws<DbUpdateException>(() => Save(context =>
+            context.AllowedIps.Add(new AllowedIp { ApiKeyId = first, Value = "127.0.0.1" })));
         Assert.Equal((2, 2), InScope(context => (context.AllowedEndpoints.Count(), context.AllowedIps.Count())));
     }
 
     [Fact]
     public void SourceRecords_AreStoredOncePerTable()
     {
-        InScope(context =>
+        Save(context =>
         {
             context.FollowItems.Add(Item("1"));
             context.FollowEvents.Add(Event("1", FollowEventType.Stop));
-            return context.SaveChanges();
         });
 
-        Assert.Throws<DbUpdateException>(() => InScope(context =>
-        {
-            context.FollowItems.Add(Item("1"));
-            return context.SaveChanges();
-        }));
-        Assert.Throws<DbUpdateException>(() => InScope(context =>
-        {
-            context.FollowEvents.Add(Event("1", FollowEventType.Rfid));
-            return context.SaveChanges();
-        }));
+        Assert.Throws<DbUpdateException>(() => Save(context => context.FollowItems.Add(Item("1"))));
+        Assert.Throws<DbUpdateException>(() => Save(context => context.FollowEvents.Add(Event("1", FollowEventType.Rfid))));
     }
 }
