@@ -26,13 +26,13 @@ namespace System.Runtime.CompilerServices
         /// The single-byte form wraps the byte in a one-element array, so NullableFlags is an array
         /// for either constructor. For example, NullableAttribute(1) stores {1}.
         /// </summary>
-        public NullableAttribute(Byte l) => NullableFlags = new[]{l};
+        public NullableAttribute(Byte flag) => NullableFlags = new[]{flag};
 
         /// <summary>
         /// The array form stores the caller's array reference as given, so changing that array
         /// later also changes NullableFlags.
         /// </summary>
-        public NullableAttribute(Byte[] l) => NullableFlags = l;
+        public NullableAttribute(Byte[] flags) => NullableFlags = flags;
     }
 
     [AttributeUsage(
@@ -46,7 +46,7 @@ namespace System.Runtime.CompilerServices
         /// Takes one byte that applies to the whole annotated type or method. This differs from
         /// NullableAttribute, which can hold one byte per nested type position.
         /// </summary>
-        public NullableContextAttribute(Byte l) => Flag = l;
+        public NullableContextAttribute(Byte flag) => Flag = flag;
     }
 }
 namespace Microsoft.CodeAnalysis
