@@ -95,10 +95,10 @@ public class ApiKey
     public ICollection<Request> Requests { get; set; } = new HashSet<Request>();
 
     [Obsolete("Checking ActionLimit has been Deprecated, use the AllowedEndpoints collection instead")]
-    [InverseProperty(nameof(Entities.ActionLimit.ApiKey))]
+    [InverseProperty(nameof(ActionLimit.ApiKey))]
     public ICollection<ActionLimit> ActionLimits { get; set; } = new HashSet<ActionLimit>();
 
     [Obsolete("Checking IpLimit has been Deprecated, use the AllowedIps collection instead")]
-    [InverseProperty(nameof(Entities.IpLimit.ApiKey))]
+    [InverseProperty(nameof(IpLimit.ApiKey))]
     public ICollection<IpLimit> IpLimits { get; set; } = new HashSet<IpLimit>();
 }
