@@ -1,5 +1,5 @@
 /*
- * Runs each job through the library as a host joins it: an IConfiguration holding a connection
+ * Uses the library as a host joins it: an IConfiguration holding a connection
  * string to a SQLite file in a fresh temp folder, AddTalkerContext, a scope, TalkerContext.
  */
 using Microsoft.EntityFrameworkCore;
